@@ -1,0 +1,8 @@
+namespace QUARANIA
+{
+    public class USER
+    {
+        public string USR { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -522,7 +522,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
             if (USR == null)
             {
                 String usr_sql = "SELECT USR,NAME FROM PSWD WHERE COMPNO='WW04'";
-                String f_conn = "Server =192.168.1.98;Database =TbrSystem;User ID =sa;Password =<password>;Connect Timeout=5";
+                String f_conn = "Server =" + MyFun.ReadInI("config", "usr_ip", "192.168.1.98", Application.StartupPath + @"\Config.ini") + ";Database =TbrSystem;User ID =sa;Password =<password>;Connect Timeout=5";
                 using (SqlConnection connection = new SqlConnection(f_conn))
                 {
                     USR = connection.Query<USER>(usr_sql).ToList();
@@ -641,7 +641,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
             string strSQL_tp6 = @"SELECT B.PRD_NO AS PRD_NO,C.NAME,SUM(B.QTY) AS QTY,D.UP,SUM(D.AMT) AS AMTN  
 FROM MF_IJ A,TF_IJ B,PRDT C,TF_IJ_Z D  WHERE  B.ITM=D.ITM AND A.IJ_NO=D.IJ_NO AND B.PRD_NO=C.PRD_NO AND A.IJ_NO=B.IJ_NO AND A.BIL_TYPE='19' and A.IJ_DD>=@begDate and A.IJ_DD<=@endDate 
 AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
-                    "GROUP BY B.PRD_NO,C.NAME,D.UP ORDER BY A.PRD_NO";
+                    "GROUP BY B.PRD_NO,C.NAME,D.UP ORDER BY B.PRD_NO";
 
             DateTime dt1 = new DateTime(dateTime.Year, dateTime.Month, 1);
             DateTime dt2 = dt1.AddMonths(1).AddDays(-1d);
@@ -1110,6 +1110,7 @@ AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
             this.btnSplit.TabIndex = 8;
             this.btnSplit.Text = "收缩左边栏目";
             this.btnSplit.UseVisualStyleBackColor = false;
+            this.btnSplit.Click += new System.EventHandler(this.btnSplit_Click);
             // 
             // btnSearch
             // 

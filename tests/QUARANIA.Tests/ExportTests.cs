@@ -6,8 +6,6 @@ using QUARANIA;
 using QUARANIA.Model;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class ExportTests
 {
     [Fact]

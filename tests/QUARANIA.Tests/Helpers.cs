@@ -60,8 +60,15 @@ public static class Db
         return db;
     }
 
-    public static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+    // A field of the object, private ones of its base classes included.
+    public static T Field<T>(object o, string name)
+    {
+        for (var t = o.GetType(); ; t = t.BaseType)
+        {
+            var field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (field != null) return (T)field.GetValue(o);
+        }
+    }
 
     // Shows frmMain (its Load runs) and answers the dialogs that Load opens.
     public static frmMain Open(List<string> shown = null, Action<Form> answer = null)

@@ -47,7 +47,7 @@ static class Program
                     var reply = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
                     if (type == 0x12) Prelogin(reply);
                     else if (type == 0x10) db = Login(msg, reply);
-                    else if (type == 0x01) Run(db, Encoding.Unicode.GetString(msg, AllHeaders(msg), msg.Length - AllHeaders(msg)), new Dictionary<string, object>(), reply);
+                    else if (type == 0x01) Run(db, Encoding.Unicode.GetString(msg).Substring(AllHeaders(msg) / 2), new Dictionary<string, object>(), reply);
                     else if (type == 0x03) Rpc(db, msg, reply);
                     else Done(reply, 0x20, 0, 0);
                     Send(stream, ((MemoryStream)reply.BaseStream).ToArray());

@@ -21,33 +21,11 @@ namespace QUARANIA
 
         private static readonly byte[] desKey = Encoding.ASCII.GetBytes("QUARANIA");
 
-        //读ini文件：没有文件、节或键时返回默认值
-        public static string ReadInI(string section, string key, string def, string path)
+        //在ini文件的行里找节中的键：返回键所在的行，没有则返回-1；last为节的最后一行，没有节则为-1
+        private static int FindInI(List<string> lines, string section, string key, out int last)
         {
-            if (!File.Exists(path)) return def;
             string current = null;
-            foreach (string raw in File.ReadAllLines(path, Encoding.UTF8))
-            {
-                string line = raw.Trim();
-                if (line.StartsWith("[") && line.EndsWith("]"))
-                {
-                    current = line.Substring(1, line.Length - 2).Trim();
-                }
-                else if (current == section && line.Contains("="))
-                {
-                    int i = line.IndexOf('=');
-                    if (line.Substring(0, i).Trim() == key) return line.Substring(i + 1).Trim();
-                }
-            }
-            return def;
-        }
-
-        //写ini文件：有键则改，没有则加在节的末尾，没有节则新建
-        public static void WriteInI(string section, string key, string value, string path)
-        {
-            List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.UTF8)) : new List<string>();
-            string current = null;
-            int end = -1;
+            last = -1;
             for (int j = 0; j < lines.Count; j++)
             {
                 string line = lines[j].Trim();
@@ -57,18 +35,44 @@ namespace QUARANIA
                 }
                 else if (current == section && line.Contains("=") && line.Substring(0, line.IndexOf('=')).Trim() == key)
                 {
-                    lines[j] = key + "=" + value;
-                    File.WriteAllLines(path, lines, Encoding.UTF8);
-                    return;
+                    return j;
                 }
-                if (current == section && line != "") end = j;
+                if (current == section && line != "") last = j;
             }
-            if (end == -1)
+            return -1;
+        }
+
+        private static List<string> ReadLines(string path)
+        {
+            return File.Exists(path) ? new List<string>(File.ReadAllLines(path, Encoding.UTF8)) : new List<string>();
+        }
+
+        //读ini文件：没有文件、节或键时返回默认值
+        public static string ReadInI(string section, string key, string def, string path)
+        {
+            List<string> lines = ReadLines(path);
+            int i = FindInI(lines, section, key, out int last);
+            return i == -1 ? def : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
+        }
+
+        //写ini文件：有键则改，没有则加在节的末尾，没有节则新建
+        public static void WriteInI(string section, string key, string value, string path)
+        {
+            List<string> lines = ReadLines(path);
+            int i = FindInI(lines, section, key, out int last);
+            if (i != -1)
             {
-                lines.Add("[" + section + "]");
-                end = lines.Count - 1;
+                lines[i] = key + "=" + value;
             }
-            lines.Insert(end + 1, key + "=" + value);
+            else
+            {
+                if (last == -1)
+                {
+                    lines.Add("[" + section + "]");
+                    last = lines.Count - 1;
+                }
+                lines.Insert(last + 1, key + "=" + value);
+            }
             File.WriteAllLines(path, lines, Encoding.UTF8);
         }
 

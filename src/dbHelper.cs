@@ -29,11 +29,8 @@ namespace QUARANIA
             }
             catch (Exception)
             {
-
-                
+                throw;
             }
-            return null;
-           
         }
     }
 }

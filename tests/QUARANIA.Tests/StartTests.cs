@@ -97,7 +97,7 @@ public class StartTests
         p = new DynamicParameters();
         p.Add("@bd", new System.DateTime(2026, 11, 5));
         Assert.Equal(new System.DateTime(2026, 11, 5, 8, 30, 0), dbHelper.Query<Row>("SELECT CK_DD FROM MF_CK WHERE CK_DD>=@bd", p).Single().CK_DD);
-        Assert.Null(dbHelper.Query<Row>("SELECT NOPE FROM TF_CK WHERE PRD_NO=@prd", p));
+        Assert.Throws<SqlException>(() => dbHelper.Query<Row>("SELECT NOPE FROM TF_CK WHERE PRD_NO=@prd", p));
         Assert.Throws<SqlException>(() => dbHelper.Query<Row>("SELECT NOPE FROM TF_CK"));
     }
 

@@ -522,7 +522,9 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
             if (USR == null)
             {
                 String usr_sql = "SELECT USR,NAME FROM PSWD WHERE COMPNO='WW04'";
-                String f_conn = "Server =" + MyFun.ReadInI("config", "usr_ip", "192.168.1.98", Application.StartupPath + @"\Config.ini") + ";Database =TbrSystem;User ID =sa;Password =<password>;Connect Timeout=5";
+                string CPath = Application.StartupPath + @"\Config.ini";
+                string usr_pwd = MyFun.Decrypt(MyFun.ReadInI("config", "usr_pwd", MyFun.ReadInI("config", "pwd", "", CPath), CPath));
+                String f_conn = "Server =" + MyFun.ReadInI("config", "usr_ip", "192.168.1.98", CPath) + ";Database =TbrSystem;User ID =sa;Password =" + usr_pwd + ";Connect Timeout=5";
                 using (SqlConnection connection = new SqlConnection(f_conn))
                 {
                     USR = connection.Query<USER>(usr_sql).ToList();

@@ -150,7 +150,7 @@ namespace QUARANIA
 
         private DataGridViewTextBoxColumn CKPRD_NO;
 
-        private DataGridViewTextBoxColumn CKＮame;
+        private DataGridViewTextBoxColumn CKName;
 
         private DataGridViewTextBoxColumn CKQTY;
 
@@ -748,7 +748,7 @@ AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
             this.CKNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CKUSR = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CKPRD_NO = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CKＮame = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CKName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CKQTY = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CKQTYPS = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.WH = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1419,7 +1419,7 @@ AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
             this.CKNO,
             this.CKUSR,
             this.CKPRD_NO,
-            this.CKＮame,
+            this.CKName,
             this.CKQTY,
             this.CKQTYPS,
             this.WH});
@@ -1472,13 +1472,13 @@ AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
             this.CKPRD_NO.ReadOnly = true;
             this.CKPRD_NO.Width = 146;
             // 
-            // CKＮame
+            // CKName
             // 
-            this.CKＮame.HeaderText = "货品名";
-            this.CKＮame.MinimumWidth = 8;
-            this.CKＮame.Name = "CKＮame";
-            this.CKＮame.ReadOnly = true;
-            this.CKＮame.Width = 122;
+            this.CKName.HeaderText = "货品名";
+            this.CKName.MinimumWidth = 8;
+            this.CKName.Name = "CKName";
+            this.CKName.ReadOnly = true;
+            this.CKName.Width = 122;
             // 
             // CKQTY
             // 

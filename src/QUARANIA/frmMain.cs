@@ -277,7 +277,7 @@ namespace QUARANIA
             List<DGVData> list = conn.Query<DGVData>(strSQL).ToList();
             for (int i = 0; i < list.Count; i++)
             {
-                int index1 = this.dgvQTY.Rows.Add();
+                this.dgvQTY.Rows.Add();
                 this.dgvQTY.Rows[i].Cells["PRD_Code"].Value = list[i].prd_no;
                 this.dgvQTY.Rows[i].Cells["PRD_Name2"].Value = list[i].name;
                 this.dgvQTY.Rows[i].Cells["UNIT"].Value = list[i].unit;
@@ -288,7 +288,6 @@ namespace QUARANIA
 
             string strSQLHP = "SELECT A.PRD_NO Code,B.NAME,B.PK2_UT, ROUND(A.QTY/ISNULL(B.PK2_QTY,1), 3) QTY   FROM PRDT1 A, PRDT B WHERE A.WH='" + prdt1_wh + "' AND A.PRD_NO=B.PRD_NO ";
             MyFun.hp?.Clear();
-            MyFun.hp = null;
             MyFun.hp = conn.Query<HuoPin>(strSQLHP).ToList();
 
             this.dgvHP.Rows.Clear();
@@ -299,8 +298,7 @@ namespace QUARANIA
                 this.dgvHP.Rows[index3].Cells["WLName"].Value = MyFun.hp[j].NAME;
                 this.dgvHP.Rows[index3].Cells["WLUnit"].Value = MyFun.hp[j].PK2_UT;
                 this.dgvHP.Rows[index3].Cells["WLQTY"].Value = MyFun.hp[j].QTY.ToString("0.##");
-                string b1 = MyFun.hp[j].Code + "->";
-                BomBom(b1, MyFun.hp[j].QTY);
+                BomBom(MyFun.hp[j].Code + "->", MyFun.hp[j].QTY);
             }
 
             for (int j = 0; j < this.dgvQTY.RowCount; j++)
@@ -481,7 +479,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 conn.Open();
                 var temp = conn.Query<InList>(strSQL, param).ToList();
                 dgvIJList.DataSource = temp;
-                MyFun.inList_ = null; MyFun.inList_ = temp;
+                MyFun.inList_ = temp;
             }
         }
 
@@ -497,9 +495,9 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 this.dgvResult.Rows.Clear();
                 for (int i = 0; i < MyFun.inList_.Count; i++)
                 {
-                    BomBom2(MyFun.inList_[i].编号 + "->", Convert.ToDecimal(MyFun.inList_[i].数量));
+                    BomBom2(MyFun.inList_[i].编号 + "->", MyFun.inList_[i].数量);
                 }
-                var strs = MyFun.inResult_.OrderBy(s => s.code).ToList<InResult>();
+                var strs = MyFun.inResult_.OrderBy(s => s.code).ToList();
                 for (int i = 0; i < MyFun.inResult_.Count; i++)
                 {
                     int index = this.dgvResult.Rows.Add();

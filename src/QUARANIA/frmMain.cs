@@ -293,11 +293,11 @@ namespace QUARANIA
             this.dgvHP.Rows.Clear();
             for (int j = 0; j < MyFun.hp.Count; j++)
             {
-                int index3 = this.dgvHP.Rows.Add();
-                this.dgvHP.Rows[index3].Cells["WLCode"].Value = MyFun.hp[j].Code;
-                this.dgvHP.Rows[index3].Cells["WLName"].Value = MyFun.hp[j].NAME;
-                this.dgvHP.Rows[index3].Cells["WLUnit"].Value = MyFun.hp[j].PK2_UT;
-                this.dgvHP.Rows[index3].Cells["WLQTY"].Value = MyFun.hp[j].QTY.ToString("0.##");
+                int rowIndex = this.dgvHP.Rows.Add();
+                this.dgvHP.Rows[rowIndex].Cells["WLCode"].Value = MyFun.hp[j].Code;
+                this.dgvHP.Rows[rowIndex].Cells["WLName"].Value = MyFun.hp[j].NAME;
+                this.dgvHP.Rows[rowIndex].Cells["WLUnit"].Value = MyFun.hp[j].PK2_UT;
+                this.dgvHP.Rows[rowIndex].Cells["WLQTY"].Value = MyFun.hp[j].QTY.ToString("0.##");
                 BomBom(MyFun.hp[j].Code + "->", MyFun.hp[j].QTY);
             }
 
@@ -414,22 +414,22 @@ namespace QUARANIA
                 this.dgvQTY.CurrentCell = null;
                 return;
             }
-            string str = this.txtCode_B.Text.Trim();
-            int num = -1;
+            string strFind = this.txtCode_B.Text.Trim();
+            int foundRow = -1;
             try
             {
                 for (int i = 0; i < this.dgvQTY.RowCount; i++)
                 {
-                    string str2 = this.dgvQTY.Rows[i].Cells["PRD_Code"].Value.ToString();
-                    if (string.Equals(str2, str))
+                    string strCode = this.dgvQTY.Rows[i].Cells["PRD_Code"].Value.ToString();
+                    if (string.Equals(strCode, strFind))
                     {
-                        num = i;
+                        foundRow = i;
                         break;
                     }
                 }
-                if (num != -1)
+                if (foundRow != -1)
                 {
-                    this.dgvQTY.CurrentCell = this.dgvQTY.Rows[num].Cells["PRD_Code"];
+                    this.dgvQTY.CurrentCell = this.dgvQTY.Rows[foundRow].Cells["PRD_Code"];
                 }
                 else
                 {
@@ -497,16 +497,16 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 {
                     BomBom2(MyFun.inList_[i].编号 + "->", MyFun.inList_[i].数量);
                 }
-                var strs = MyFun.inResult_.OrderBy(s => s.code).ToList();
+                var results = MyFun.inResult_.OrderBy(s => s.code).ToList();
                 for (int i = 0; i < MyFun.inResult_.Count; i++)
                 {
                     int index = this.dgvResult.Rows.Add();
-                    this.dgvResult.Rows[index].Cells[0].Value = strs[i].code;
-                    this.dgvResult.Rows[index].Cells[1].Value = strs[i].name;
-                    this.dgvResult.Rows[index].Cells[3].Value = strs[i].tolQTY.ToString("0.##");
+                    this.dgvResult.Rows[index].Cells[0].Value = results[i].code;
+                    this.dgvResult.Rows[index].Cells[1].Value = results[i].name;
+                    this.dgvResult.Rows[index].Cells[3].Value = results[i].tolQTY.ToString("0.##");
                 }
                 MyFun.inResult_.Clear();
-                strs.Clear();
+                results.Clear();
             }
         }
 
@@ -530,24 +530,24 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
             }
             #endregion
 
-            String strs = "SELECT A.CK_DD,A.CK_NO,A.USR,B.PRD_NO,B.PRD_NAME,B.WH,B.QTY,B.QTY_PS FROM MF_CK A,TF_CK B WHERE A.CK_NO=B.CK_NO AND (B.QTY<>B.QTY_PS or B.QTY_PS IS NULL) and a.ck_dd>=@bd and a.ck_dd<=@ed ";
+            String strSQL = "SELECT A.CK_DD,A.CK_NO,A.USR,B.PRD_NO,B.PRD_NAME,B.WH,B.QTY,B.QTY_PS FROM MF_CK A,TF_CK B WHERE A.CK_NO=B.CK_NO AND (B.QTY<>B.QTY_PS or B.QTY_PS IS NULL) and a.ck_dd>=@bd and a.ck_dd<=@ed ";
             if (this.cbWH.SelectedIndex == 0)
             {
-                strs += " and b.wh='2680'";
+                strSQL += " and b.wh='2680'";
             }
             else if (this.cbWH.SelectedIndex == 1)
             {
-                strs += " and b.wh='2880'";
+                strSQL += " and b.wh='2880'";
             }
             else if (this.cbWH.SelectedIndex == 2)
             {
-                strs += " and b.wh='02'";
+                strSQL += " and b.wh='02'";
             }
             if (this.p3_txt_Code.Text != "")
             {
-                strs += " and b.prd_no=@prd_no";
+                strSQL += " and b.prd_no=@prd_no";
             }
-            strs += " ORDER BY A.CK_DD";
+            strSQL += " ORDER BY A.CK_DD";
 
             List<CK> ck = null;
             using (SqlConnection conn = new SqlConnection(MyFun.dbConnStr))
@@ -559,7 +559,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 {
                     param.Add("@prd_no", p3_txt_Code.Text);
                 }
-                ck = conn.Query<CK>(strs, param).ToList();
+                ck = conn.Query<CK>(strSQL, param).ToList();
             }
             foreach (var item in ck)
             {
@@ -638,7 +638,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
             if(mod!=null) 
                 mod.Clear();
             DateTime dateTime = this.tpdzDtp.Value.Date;
-            string strSQL_tp6 = @"SELECT B.PRD_NO AS PRD_NO,C.NAME,SUM(B.QTY) AS QTY,D.UP,SUM(D.AMT) AS AMTN  
+            string strSQL = @"SELECT B.PRD_NO AS PRD_NO,C.NAME,SUM(B.QTY) AS QTY,D.UP,SUM(D.AMT) AS AMTN  
 FROM MF_IJ A,TF_IJ B,PRDT C,TF_IJ_Z D  WHERE  B.ITM=D.ITM AND A.IJ_NO=D.IJ_NO AND B.PRD_NO=C.PRD_NO AND A.IJ_NO=B.IJ_NO AND A.BIL_TYPE='19' and A.IJ_DD>=@begDate and A.IJ_DD<=@endDate 
 AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
                     "GROUP BY B.PRD_NO,C.NAME,D.UP ORDER BY B.PRD_NO";
@@ -651,7 +651,7 @@ AND B.WH='2680' and A.CHK_MAN IS NOT NULL " +
             param.Add("@endDate", dt2);
             using (SqlConnection conn = new SqlConnection(MyFun.dbConnStr))
             {
-                mod = conn.Query<tpdzDgvModel>(strSQL_tp6, param).ToList();
+                mod = conn.Query<tpdzDgvModel>(strSQL, param).ToList();
             }
             this.tpdzDgv.Rows.Clear();
             decimal amount = 0;

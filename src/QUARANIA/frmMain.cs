@@ -254,7 +254,6 @@ namespace QUARANIA
 
         private void btnShowData_Click(object sender, EventArgs e)
         {
-            string strType = txtCode_B.Text.Trim();
             int index = cbType.SelectedIndex;
             this.dgvQTY.Rows.Clear();
             string strSQL = "select a.prd_no,b.NAME,b.ut unit,a.qty,isnull(a.qty_min,0) qty_min " +

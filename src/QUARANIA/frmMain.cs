@@ -357,7 +357,7 @@ namespace QUARANIA
             }
         }
 
-        public void BomBom2(string bom_code, decimal num)
+        public void BomBomIn(string bom_code, decimal num)
         {
             string strSQLhp = string.Format("SELECT B.ITM,B.PRD_NO,B.ID_NO,A.QTY hQTY,ISnull(B.QTY/B.QTY_BAS,0) bQTY," +
                 "(1+ISNULL(B.LOS_RTO,0)/100) LOS_RTO,B.NAME pName,B.WH_NO FROM MF_BOM A,TF_BOM B WHERE A.BOM_NO=B.BOM_NO AND B.BOM_NO ='{0}'", bom_code);
@@ -399,7 +399,7 @@ namespace QUARANIA
                 }
                 else
                 {
-                    BomBom2(item.ID_NO, l);
+                    BomBomIn(item.ID_NO, l);
                 }
 
             }
@@ -494,7 +494,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 this.dgvResult.Rows.Clear();
                 for (int i = 0; i < MyFun.inList_.Count; i++)
                 {
-                    BomBom2(MyFun.inList_[i].编号 + "->", MyFun.inList_[i].数量);
+                    BomBomIn(MyFun.inList_[i].编号 + "->", MyFun.inList_[i].数量);
                 }
                 var results = MyFun.inResult_.OrderBy(s => s.code).ToList();
                 for (int i = 0; i < MyFun.inResult_.Count; i++)

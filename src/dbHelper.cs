@@ -19,17 +19,9 @@ namespace QUARANIA
         }
         public static List<T> Query<T>(string cmd, DynamicParameters sqlParam)//Dapper查询
         {
-
-            try
+            using (var conn = new SqlConnection(dbConnStr))
             {
-                using (var conn = new SqlConnection(dbConnStr))
-                {
-                    return conn.Query<T>(cmd, sqlParam).ToList();
-                }
-            }
-            catch (Exception)
-            {
-                throw;
+                return conn.Query<T>(cmd, sqlParam).ToList();
             }
         }
     }

@@ -471,14 +471,16 @@ namespace QUARANIA
                 string strSQL = @"SELECT b.prd_no as 编号,c.NAME as 名称,c.PK2_UT as 单位,sum(b.qty) as 数量  FROM mf_ij a,tf_ij b,prdt c 
 WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed and b.qty>0 and b.wh='" + prdt1_wh + "' and a.BIL_TYPE='19' GROUP BY b.prd_no,c.NAME,c.PK2_UT";
 
-                SqlConnection conn = new SqlConnection(MyFun.dbConnStr);
-                DynamicParameters param = new DynamicParameters();
-                param.Add("@bd", dtBeg);
-                param.Add("@ed", dtEnd);
-                conn.Open();
-                var temp = conn.Query<InList>(strSQL, param).ToList();
-                dgvIJList.DataSource = temp;
-                MyFun.inList_ = temp;
+                using (SqlConnection conn = new SqlConnection(MyFun.dbConnStr))
+                {
+                    DynamicParameters param = new DynamicParameters();
+                    param.Add("@bd", dtBeg);
+                    param.Add("@ed", dtEnd);
+                    conn.Open();
+                    var temp = conn.Query<InList>(strSQL, param).ToList();
+                    dgvIJList.DataSource = temp;
+                    MyFun.inList_ = temp;
+                }
             }
         }
 

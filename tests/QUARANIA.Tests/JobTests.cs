@@ -114,6 +114,9 @@ INSERT INTO TF_IJ VALUES ('IJ1',1,'8001','2681',20), ('IJ1',2,'8002','2681',4), 
             ReadNovember(f);
             Assert.Equal(new[] { new[] { "8001", "成品X", "箱", "30" }, new[] { "8002", "成品Y", "箱", "4" } },
                 Db.Rows(Db.Field<DataGridView>(f, "dgvIJList"), 0, 1, 2, 3));
+            MyFun.dbConnStr += ";Max Pool Size=1"; // each read gives its connection back
+            ReadNovember(f);
+            ReadNovember(f);
             Db.Field<DateTimePicker>(f, "dtpStart").Value = new DateTime(2026, 12, 1);
             Assert.Equal(new[] { "开始日期不能大于截止日期！！" }, Db.Click(f, "btnRead"));
         }

@@ -227,7 +227,7 @@ namespace QUARANIA
                 oemCB.SelectedIndex = 0;
                 wh = MyFun.ReadInI(oems[0], "wh", "", CPath);
                 prdt1_wh = MyFun.ReadInI(oems[0], "prdt1_wh", "", CPath);
-                connStr = string.Format("Server ={0};Database = {1};User ID = {2};Password = {3};Connect Timeout=5", strIP, strDB, strUser, strPwd);
+                connStr = new SqlConnectionStringBuilder { DataSource = strIP, InitialCatalog = strDB, UserID = strUser, Password = strPwd, ConnectTimeout = 5 }.ConnectionString;
                 dbHelper.dbConnStr = connStr;
 
                 if (!MyFun.CheckConnection(strIP, 1433, 500, connStr))
@@ -523,7 +523,7 @@ WHERE b.prd_no=c.prd_no and  a.ij_no=b.ij_no and a.IJ_DD>=@bd and a.ij_dd<=@ed a
                 String usr_sql = "SELECT USR,NAME FROM PSWD WHERE COMPNO='WW04'";
                 string CPath = Application.StartupPath + @"\Config.ini";
                 string usr_pwd = MyFun.Decrypt(MyFun.ReadInI("config", "usr_pwd", MyFun.ReadInI("config", "pwd", "", CPath), CPath));
-                String f_conn = "Server =" + MyFun.ReadInI("config", "usr_ip", "192.168.1.98", CPath) + ";Database =TbrSystem;User ID =sa;Password =" + usr_pwd + ";Connect Timeout=5";
+                String f_conn = new SqlConnectionStringBuilder { DataSource = MyFun.ReadInI("config", "usr_ip", "192.168.1.98", CPath), InitialCatalog = "TbrSystem", UserID = "sa", Password = usr_pwd, ConnectTimeout = 5 }.ConnectionString;
                 using (SqlConnection connection = new SqlConnection(f_conn))
                 {
                     USR = connection.Query<USER>(usr_sql).ToList();

@@ -1,6 +1,7 @@
 using CCWin;
 using CCWin.SkinControl;
 using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace QUARANIA
@@ -25,7 +26,7 @@ namespace QUARANIA
             string strIP = this.txtIP.Text.Trim();
             string strDB = this.txtDB.Text.Trim();
             string strPwd = this.txtPwd.Text;
-            string connStr = string.Format("Server ={0};Database = {1};User ID = {2};Password = {3};Connect Timeout=5", strIP, strDB, "sa", strPwd);
+            string connStr = new SqlConnectionStringBuilder { DataSource = strIP, InitialCatalog = strDB, UserID = "sa", Password = strPwd, ConnectTimeout = 5 }.ConnectionString;
             if (!MyFun.CheckConnection(strIP, 1433, 500, connStr))
             {
                 MessageBoxEx.Show("连接失败,请检查服务器地址、数据库和密码！");

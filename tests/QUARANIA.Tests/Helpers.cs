@@ -51,11 +51,11 @@ public static class Db
         using (var conn = new SqlConnection(Conn(db))) conn.Execute(sql, param);
     }
 
-    // A Config.ini for a new, empty database; returns the database's name.
+    // A Config.ini for a new, empty database, its password with a semicolon; returns the database's name.
     public static string NewConfig(string ip = "127.0.0.1")
     {
         string db = "T" + Guid.NewGuid().ToString("N");
-        File.WriteAllText(ConfigPath, $"[config]\nip={ip}\ndb={db}\npwd={MyFun.Encrypt("x")}\nusr_ip=127.0.0.1\n" +
+        File.WriteAllText(ConfigPath, $"[config]\nip={ip}\ndb={db}\npwd={MyFun.Encrypt("x;y")}\nusr_ip=127.0.0.1\n" +
             "[OEM]\nOEM=汶乐,立强\nWHS=2680,2880\nPRDT_WHS=2681,2881\n[汶乐]\nwh=2680\nprdt1_wh=2681\n[立强]\nwh=2880\nprdt1_wh=2881\n");
         return db;
     }

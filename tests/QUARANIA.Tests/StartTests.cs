@@ -40,17 +40,17 @@ public class StartTests
         using (var setting = new frmSetting())
         {
             setting.Show();
-            Fill(setting, "127.0.0.2", "Settings", "secret");
+            Fill(setting, "127.0.0.2", "Settings", "se;cret");
             Assert.False(File.Exists(Db.ConfigPath));
             Assert.True(setting.Visible);
-            Fill(setting, "127.0.0.1", "Settings", "secret");
+            Fill(setting, "127.0.0.1", "Settings", "se;cret");
             Assert.False(setting.Visible);
         }
         Assert.Equal("127.0.0.1", MyFun.ReadInI("config", "ip", "", Db.ConfigPath));
         Assert.Equal("Settings", MyFun.ReadInI("config", "db", "", Db.ConfigPath));
         string pwd = MyFun.ReadInI("config", "pwd", "", Db.ConfigPath);
-        Assert.DoesNotContain("secret", File.ReadAllText(Db.ConfigPath));
-        Assert.Equal("secret", MyFun.Decrypt(pwd));
+        Assert.DoesNotContain("se;cret", File.ReadAllText(Db.ConfigPath));
+        Assert.Equal("se;cret", MyFun.Decrypt(pwd));
         Assert.True(MyFun.isConfigOK);
         Assert.Equal(MyFun.dbConnStr, dbHelper.dbConnStr);
         using (var conn = new SqlConnection(MyFun.dbConnStr))
